@@ -364,6 +364,14 @@ public partial class GameManager : MonoBehaviour
 
 
 
+    // Opens a popup with a scale tween from `from` to `to`; closing the popup destroys the tween.
+    void StoreTweenScale(GameObject target, Vector3 from, Vector3 to)
+    {
+        TweenScale tween = target.AddComponent<TweenScale>();
+        tween.from = from;
+        tween.to = to;
+    }
+
     public void helperpugslockedClick()
     {
         if (!petHand.activeSelf && !treats[0].activeSelf && !treats[1].activeSelf && !treats[2].activeSelf && !treats[3].activeSelf && !treats[4].activeSelf && !Bath.activeSelf && !helper1Bath.activeSelf && !helper2Bath.activeSelf)

@@ -42,6 +42,44 @@ public partial class GameManager : MonoBehaviour {
 	
 	}
 
+	//the chosen hamster's slot is no longer chosen
+	private void commonPlayerPrefsPugsReset(int value){
+
+		PlayerPrefs.SetInt("PugYes"+value,0);
+
+	}
+
+	//shop shelves show the items bought earlier
+	private void emporiumStartUps(){
+
+		emporiumShelfStartUps("Neck",emporiumNeckLaceBtn,emporiumNeckLaceWearLabel);
+		emporiumShelfStartUps("Mouth",emporiumMustachBtn,emporiumMustachWearLabel);
+		emporiumShelfStartUps("Eyes",emporiumGlassesBtn,emporiumGlassesWearLabel);
+		emporiumShelfStartUps("Tail",emporiumTailBtn,emporiumTailWearLabel);
+		emporiumShelfStartUps("Cloth",emporiumClothBtn,emporiumClothWearLabel);
+
+	}
+
+	// An item bought earlier ("ispurchased"+kind+index is 1) hides its buy button and shows its wear label.
+	private void emporiumShelfStartUps(string kind,GameObject[] buyBtn,UILabel[] wearLabel){
+
+		for(int i=0;i<buyBtn.Length;i++){
+			if(PlayerPrefs.GetInt("ispurchased"+kind+i)==1){
+				buyBtn[i].SetActive(false);
+				wearLabel[i].gameObject.SetActive(true);
+			}
+		}
+
+	}
+
+	//show the saved totals
+	private void commonStartUps(){
+
+		commonTotalCoinsLabel.text=PlayerPrefs.GetInt("gameCoins").ToString();
+		commonTotalPawLabel.text=PlayerPrefs.GetInt("gamePaws").ToString();
+
+	}
+
 	//deduct game coins to buy item
 	private void coinsDeduct(int value){
 

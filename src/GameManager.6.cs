@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
@@ -2254,5 +2255,19 @@ public partial class GameManager : MonoBehaviour {
                 commonLabel.text = "Your hamster has gone out, you \ncan select this option, when \nyour hamster returns back.";
             }
         }
+    }
+
+    /// <summary>
+    /// The old hamster goes down while pugtranslatenewGenerate is true. After waitTime the flag is
+    /// cleared and the chosen hamster shows: newPugGenerateValue is read after the wait, so it is
+    /// the last slot that the press flagged.
+    /// </summary>
+    IEnumerator waitToGoDownpugtranslateNormalnewgenerate(float waitTime)
+    {
+        yield return new WaitForSeconds(waitTime);
+        pugtranslatenewGenerate = false;
+        pugChangecolor.sprite2D = myTextures[newPugGenerateValue];
+        PugName.text = PlayerPrefs.GetString("pug" + newPugGenerateValue + "name");
+        PugDescription.text = pugDespStrings[newPugGenerateValue];
     }
 }

@@ -34,7 +34,7 @@ public partial class GameManager : MonoBehaviour {
 	public UISprite[] pugCap, pugNeck, pugMouth, pugEyes, pugTail, pugCloth, pugEmporiumCap, pugEmporiumNeck, pugEmporiumMouth, pugEmporiumEyes, pugEmporiumTail, pugEmporiumCloth,pugEmporiumCapShop, pugEmporiumNeckShop, pugEmporiumMouthShop, pugEmporiumEyesShop, pugEmporiumTailShop, pugEmporiumClothShop,inactiveEmporiumItems,inactiveEmporiumItemsShop,dailyRewardsSprites;
 	public UISprite[] pugCapRoom2, pugNeckRoom2, pugMouthRoom2, pugEyesRoom2, pugTailRoom2, pugClothRoom2;
 	public UI2DSprite[] inventoryQuestionMarkSprite, inventoryMouthItemsSprite, inventoryQuestionMarkSpriteRoom2, inventoryMouthItemsSpriteRoom2,pugtalogQuestionMarkSprite, pugtalogPugsSprite, pugbathcolor, pugtalogQuestionMarkSpriteRoom2, pugtalogPugsSpriteRoom2, pugbathcolorRoom2;
-	public GameObject[] inGameItems, inGameItemsRoom2, inGameMouthItems , inGameMouthItemsRoom2, inGameMouthItemsHelper1, inGameMouthItemsHelper2,  inGameMouthItemsHelper1Room2, inGameMouthItemsHelper2Room2, inGameMouthPopUpItems, treats, treatUnlock, ingamePugs, inGameMouthPopUpItemsRoom2, ingamePugsRoom2;
+	public GameObject[] inGameItems, inGameItemsRoom2, inGameMouthItems , inGameMouthItemsRoom2, inGameMouthItemsHelper1, inGameMouthItemsHelper2,  inGameMouthItemsHelper1Room2, inGameMouthItemsHelper2Room2, inGameMouthPopUpItems, treatUnlock, ingamePugs, inGameMouthPopUpItemsRoom2, ingamePugsRoom2;
 	/// <summary>
 	/// These strings start as null, not empty, until code assigns them.
 	/// </summary>

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CountDownTimer : MonoBehaviour
+{
+    //for Pug
+    public GameObject activateObject;
+}
