@@ -139,6 +139,10 @@ public static class Scene
             asset.name = name;
             return asset;
         }
+        if (type == typeof(Camera))
+        {
+            return UiCamera;
+        }
         GameObject obj = new GameObject(name);
         Named[name] = obj;
         bool widget = typeof(UIWidget).IsAssignableFrom(type);

@@ -58,14 +58,15 @@ public class Session
         else if (action == "wait" && words.Length == 2 && float.TryParse(words[1], out float seconds))
         {
             int frames = (int)Math.Round(seconds * Frame.PerSecond);
-            for (int i = 1; i <= frames && !Frame.QuitRequested; i++)
+            for (int done = 0; done < frames && !Frame.QuitRequested; done += Frame.PerSecond)
             {
-                Frame.Step();
-                if (i % Frame.PerSecond == 0 || i == frames)
+                int chunk = Math.Min(frames - done, Frame.PerSecond);
+                Console.WriteLine("-- " + (Time.time + chunk / (float)Frame.PerSecond) + " s");
+                for (int i = 0; i < chunk; i++)
                 {
-                    Console.WriteLine("-- " + Time.time + " s");
-                    Report();
+                    Frame.Step();
                 }
+                Report();
             }
         }
         else if (action == "away" && words.Length == 2 && float.TryParse(words[1], out float away))
@@ -73,6 +74,7 @@ public class Session
             Frame.Pause(true);
             Report();
             Thread.Sleep(TimeSpan.FromSeconds(away));
+            Console.WriteLine("-- back after " + away + " s away");
             Frame.Focus(true);
         }
         else
@@ -107,8 +109,7 @@ public class Session
             {
                 string name = key.Substring(key.IndexOf(' ') + 1);
                 Console.WriteLine(key.StartsWith("shown ") ? (value == null ? "gone " : value == "True" ? "shown " : "hidden ") + name
-                    : key.StartsWith("clones ") ? name + " x" + (value ?? "0")
-                    : value == null ? key + " deleted" : key + " = " + value);
+                    : key + " = " + (value ?? (key.StartsWith("count ") ? "0" : "(deleted)")));
             }
         }
         before = now;
@@ -124,7 +125,7 @@ public class Session
         HashSet<GameObject> named = new HashSet<GameObject>(Scene.Named.Values), live = new HashSet<GameObject>(Frame.Objects);
         foreach (IGrouping<string, GameObject> clones in live.Where(o => !named.Contains(o)).GroupBy(o => o.name))
         {
-            state["clones " + clones.Key] = clones.Count().ToString();
+            state["count " + clones.Key] = clones.Count().ToString();
         }
         foreach (KeyValuePair<string, GameObject> pair in Scene.Named.Where(p => live.Contains(p.Value)))
         {
