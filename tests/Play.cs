@@ -11,13 +11,19 @@ static class Play
     /// <summary>The least a returning save holds: launch keeps it and does not seed it afresh.</summary>
     public const string Returning = "pugsentfirsttime=1 firsttimescore=1 firsttimescore2nd=1 selectpugdone=1 timeronlyonce=1 timeronlyonce2nd=1";
 
-    public static Session Start(string save)
+    /// <summary>save: key=value pairs split by spaces; values with spaces come as pairs after it.</summary>
+    public static Session Start(string save, params (string key, string value)[] more)
     {
         PlayerPrefs.DeleteAll();
+        Prime31.IAP.answerForTest(false);
         foreach (string pair in save.Split(' ', StringSplitOptions.RemoveEmptyEntries))
         {
             string[] parts = pair.Split('=');
             PlayerPrefs.SetString(parts[0], parts[1]);
+        }
+        foreach (var (key, value) in more)
+        {
+            PlayerPrefs.SetString(key, value);
         }
         return new Session();
     }
@@ -32,4 +38,6 @@ static class Play
     public static bool Shown(string name) => Scene.Named[name].activeSelf;
 
     public static int Saved(string key) => PlayerPrefs.GetInt(key);
+
+    public static string Sprite(string name) => Get<UI2DSprite>(name).sprite2D?.name;
 }
