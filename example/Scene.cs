@@ -58,44 +58,17 @@ public static class Scene
         Pet(gm.helper1child, "helper1", -0.45f, null);
         Pet(gm.helper2child, "helper2", 0.45f, null);
 
-        DragObject hand = (DragObject)Tool(gm.petHand, "petHand", typeof(DragObject));
-        hand.percent = gm.heartPercent;
-        hand.pugoutline = gm.pugOutline;
-        hand.pugoutlineRoom2 = gm.pugOutlineRoom2;
-        hand.helper1outline = gm.helper1PugOutline;
-        hand.helper2pugoutline = gm.helper2PugOutline;
-        Fill(hand, "petHand.");
-
-        DragObjectBath bath = (DragObjectBath)Tool(gm.Bath, "Bath", typeof(DragObjectBath));
-        bath.percent = gm.heartPercent;
-        bath.pugoutline = gm.pugbathcolor;
-        bath.pugoutlineRoom2 = gm.pugbathcolorRoom2;
-        bath.pugoutline1 = gm.pugOutline;
-        bath.pugoutline2 = gm.pugOutlineRoom2;
-        Fill(bath, "Bath.");
-
-        DragObjectBathHelper1 helper1Bath = (DragObjectBathHelper1)Tool(gm.helper1Bath, "Bath", typeof(DragObjectBathHelper1));
-        helper1Bath.percent = gm.heartPercent;
-        helper1Bath.pugoutline = gm.pugbathHelper1color;
-        helper1Bath.pugoutline1 = gm.helper1PugOutline;
-        Fill(helper1Bath, "helper1Bath.");
-
-        DragObjectBathHelper2 helper2Bath = (DragObjectBathHelper2)Tool(gm.helper2Bath, "Bath", typeof(DragObjectBathHelper2));
-        helper2Bath.percent = gm.heartPercent;
-        helper2Bath.pugoutline = gm.pugbathHelper2color;
-        helper2Bath.pugoutline1 = gm.helper2PugOutline;
-        Fill(helper2Bath, "helper2Bath.");
-
+        (string, object)[] faces = { ("percent", gm.heartPercent), ("pugoutline", gm.pugOutline), ("pugoutlineRoom2", gm.pugOutlineRoom2), ("helper1outline", gm.helper1PugOutline), ("helper2pugoutline", gm.helper2PugOutline) };
+        Tool(gm.petHand, "petHand", typeof(DragObject), faces);
+        Tool(gm.Bath, "Bath", typeof(DragObjectBath), ("percent", gm.heartPercent), ("pugoutline", gm.pugbathcolor), ("pugoutlineRoom2", gm.pugbathcolorRoom2),
+            ("pugoutline1", gm.pugOutline), ("pugoutline2", gm.pugOutlineRoom2));
+        Tool(gm.helper1Bath, "Bath", typeof(DragObjectBathHelper1), ("percent", gm.heartPercent), ("pugoutline", gm.pugbathHelper1color), ("pugoutline1", gm.helper1PugOutline));
+        Tool(gm.helper2Bath, "Bath", typeof(DragObjectBathHelper2), ("percent", gm.heartPercent), ("pugoutline", gm.pugbathHelper2color), ("pugoutline1", gm.helper2PugOutline));
         Type[] treatScripts = { typeof(DragObjectTreat1), typeof(DragObjectTreat2), typeof(DragObjectTreat3), typeof(DragObjectTreat4), typeof(DragObjectTreat5) };
         for (int k = 0; k < treatScripts.Length; k++)
         {
-            Component treat = Tool(gm.treats[k], "treat" + (k + 1), treatScripts[k]);
+            Tool(gm.treats[k], "treat" + (k + 1), treatScripts[k], faces);
             gm.treats[k].GetComponent<UISprite>().spriteName = "treat_" + (k + 1) + "_1";
-            foreach (var (field, value) in new (string, object)[] { ("percent", gm.heartPercent), ("pugoutline", gm.pugOutline), ("pugoutlineRoom2", gm.pugOutlineRoom2), ("helper1outline", gm.helper1PugOutline), ("helper2pugoutline", gm.helper2PugOutline) })
-            {
-                treat.GetType().GetField(field).SetValue(treat, value);
-            }
-            Fill(treat, "treats[" + k + "].");
         }
 
         CountDownTimerRoom2 room2Timer = Timer<CountDownTimerRoom2>("CountDownTimerRoom2");
@@ -146,7 +119,7 @@ public static class Scene
         GameObject obj = new GameObject(name);
         Named[name] = obj;
         bool widget = typeof(UIWidget).IsAssignableFrom(type);
-        obj.SetActive(type == typeof(GameObject) ? shownAtLoad.Any(name.StartsWith) : !widget || !(name.Contains('[') || hiddenWidgets.Contains(name)));
+        obj.SetActive(type == typeof(GameObject) ? shownAtLoad.Any(shown => name == shown || shown.EndsWith("[") && name.StartsWith(shown)) : !widget || !(name.Contains('[') || hiddenWidgets.Contains(name)));
         return type == typeof(GameObject) ? obj : Add(obj, type);
     }
 
@@ -163,13 +136,23 @@ public static class Scene
         pet.AddComponent<BoxCollider>().size = new Vector3(0.3f, 0.3f, 1f);
     }
 
-    /// <summary>A drag tool: its script, a sprite and a box, and the name its raycast looks for.</summary>
-    static Component Tool(GameObject tool, string name, Type script)
+    /// <summary>
+    /// A drag tool: its script, a sprite and a box, and the name its raycast looks for. Its fields
+    /// point at the GameManager's own objects where one fits, the rest get their own, named by the
+    /// tool's field ("Bath.percent1").
+    /// </summary>
+    static void Tool(GameObject tool, string name, Type script, params (string field, object value)[] shared)
     {
+        string field = Named.First(pair => pair.Value == tool).Key;
         tool.name = name;
         tool.AddComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 1f);
         tool.AddComponent<UISprite>();
-        return Add(tool, script);
+        Component component = Add(tool, script);
+        foreach (var (shares, value) in shared)
+        {
+            script.GetField(shares).SetValue(component, value);
+        }
+        Fill(component, field + ".");
     }
 
     static T Timer<T>(string name) where T : MonoBehaviour, new()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using UnityEngine;
@@ -28,7 +29,7 @@ public class Session
     {
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         string action = words.Length > 0 ? words[0] : "";
-        GameObject[] objects = words.Skip(1).Select(w => Scene.Named.GetValueOrDefault(w)).ToArray();
+        GameObject[] objects = words.Skip(1).Select(w => Scene.Named.TryGetValue(w, out GameObject o) && Frame.Objects.Contains(o) ? o : null).ToArray();
         if (action == "click" && words.Length == 2)
         {
             Game.gameObject.SendMessage(words[1]);
@@ -55,7 +56,7 @@ public class Session
             Frame.Release();
             Frame.Step();
         }
-        else if (action == "wait" && words.Length == 2 && float.TryParse(words[1], out float seconds))
+        else if (action == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
         {
             int frames = (int)Math.Round(seconds * Frame.PerSecond);
             for (int done = 0; done < frames && !Frame.QuitRequested; done += Frame.PerSecond)
@@ -69,7 +70,7 @@ public class Session
                 Report();
             }
         }
-        else if (action == "away" && words.Length == 2 && float.TryParse(words[1], out float away))
+        else if (action == "away" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float away))
         {
             Frame.Pause(true);
             Report();

@@ -1,7 +1,7 @@
 // Stand-in for Unity's object model (UnityEngine.Object, GameObject, Component, Behaviour,
 // MonoBehaviour, Transform). Unity is not here: the scene's objects live in memory in Frame, script
-// messages are found by name, and coroutines and invokes run on Frame's game time. Transforms move
-// and scale but do not rotate, and a parent adds only its position to its children's.
+// messages are found by name, and coroutines and invokes run on Frame's game time. Transforms do
+// not rotate, and a parent adds only its position, not its scale, to its children's.
 using System;
 using System.Collections;
 using System.Linq;
