@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        public virtual string name { get; set; }
+        public string name { get; set; }
 
         /// <summary>An active copy of original (its tag, a fresh copy of each component) at position.</summary>
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
@@ -89,11 +89,6 @@ namespace UnityEngine
             return component;
         }
 
-        public static GameObject Find(string name)
-        {
-            return Frame.objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
-        }
-
         /// <summary>Calls methodName, private or public, on each script of this object, as a button does.</summary>
         public void SendMessage(string methodName)
         {
@@ -114,12 +109,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
         public string tag => gameObject.tag;
-
-        public override string name
-        {
-            get => gameObject.name;
-            set => gameObject.name = value;
-        }
 
         public T GetComponent<T>() where T : Component
         {

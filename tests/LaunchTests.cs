@@ -28,7 +28,7 @@ public class LaunchTests
     [InlineData(1, 0f)]
     public void ReturningLaunchRestoresTheSave(int noAds, float bannerY)
     {
-        Play.Start(Play.Returning + " gameCoins=120 gamePaws=3 heartpercent=40 music=1 pugmouthitemroom2=1 pugmouthitemvalueroom2=2 purchasedpawnoads=" + noAds);
+        Play.Start(Play.Returning + " gameCoins=120 gamePaws=3 heartpercent=40 music=1 pugmouthitemroom2=1 pugmouthitemvalueroom2=2 ispurchasedNeck2=1 purchasedpawnoads=" + noAds);
 
         Assert.True(Play.Shown("mainMenu"));
         Assert.False(Play.Shown("selectPug"));
@@ -41,6 +41,10 @@ public class LaunchTests
         Assert.Equal("3", Play.Text("pawsLabel"));
         Assert.Equal("40 %", Play.Text("heartPercent"));
         Assert.Equal("120", PlayerPrefs.GetString("gameCoins"));
+        Assert.Equal("120", Play.Text("commonTotalCoinsLabel"));
+        Assert.False(Play.Shown("emporiumNeckLaceBtn[2]"));
+        Assert.True(Play.Shown("emporiumNeckLaceWearLabel[2]"));
+        Assert.True(Play.Shown("emporiumNeckLaceBtn[1]"));
     }
 
     [Theory]
