@@ -4,6 +4,7 @@
 // not rotate, and a parent adds only its position, not its scale, to its children's.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 
@@ -50,7 +51,7 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        internal readonly System.Collections.Generic.List<Component> components = new System.Collections.Generic.List<Component>();
+        internal readonly List<Component> components = new List<Component>();
         bool active = true;
         public string tag = "Untagged";
         public Transform transform { get; }
