@@ -11,12 +11,12 @@ using UnityEngine;
 /// </summary>
 public class Session
 {
-    public GameManager Game { get; }
+    readonly GameManager game;
     Dictionary<string, string> before;
 
     public Session()
     {
-        Game = Scene.Build();
+        game = Scene.Build();
         before = Snapshot();
         Frame.Load();
         Frame.Focus(true);
@@ -32,7 +32,7 @@ public class Session
         GameObject[] objects = words.Skip(1).Select(w => Scene.Named.TryGetValue(w, out GameObject o) && Frame.Objects.Contains(o) ? o : null).ToArray();
         if (action == "click" && words.Length == 2)
         {
-            Game.gameObject.SendMessage(words[1]);
+            game.gameObject.SendMessage(words[1]);
         }
         else if (action == "click" && words.Length == 3 && objects[0] != null)
         {

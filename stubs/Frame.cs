@@ -68,11 +68,9 @@ namespace UnityEngine
         public static void Step()
         {
             count++;
-            foreach (Action action in later.ToList())
-            {
-                later.Remove(action);
-                action();
-            }
+            List<Action> due = later.ToList();
+            later.Clear();
+            due.ForEach(action => action());
             StartAll();
 
             List<BoxCollider> colliders = objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<BoxCollider>()).Where(c => c.enabled).ToList();
