@@ -127,8 +127,6 @@ public class DragObjectBathHelper2 : MonoBehaviour
         {
         }
 
-        // On the last branch the default face goes to pugoutline, not pugoutline1, so ticks 9 and
-        // up reset the other sprite.
         if (timer == 0)
         { pugoutline1.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal"); }
         else if (timer == 1) { pugoutline1.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/petting/expression_" + UnityEngine.Random.Range(1, 5)); }
@@ -139,7 +137,7 @@ public class DragObjectBathHelper2 : MonoBehaviour
         else if (timer == 6) { pugoutline1.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/happy"); }
         else if (timer == 7) { pugoutline1.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/petting/expression_" + UnityEngine.Random.Range(1, 5)); }
         else if (timer == 8) { pugoutline1.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/petting/expression_" + UnityEngine.Random.Range(1, 5)); }
-        else  pugoutline.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
+        else  pugoutline1.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
 
 
         if (timer == 2)

@@ -95,19 +95,24 @@ public class TouchTests
         Assert.False(Play.Shown("Bath.firstTime"));
     }
 
-    [Fact]
-    public void HelperBathCleansTheHelper()
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    public void HelperBathCleansTheHelper(int helper)
     {
-        Session session = Play.Start(Play.Returning + " pugBathhelper1=1 helper1bathCount=3");
-        session.Do("show helper1Bath");
-        session.Do("drag helper1Bath helper1child");
-        session.Do("wait 12");
+        Session session = Play.Start(Play.Returning + " pugBathhelper" + helper + "=1 helper" + helper + "bathCount=3");
+        session.Do("show helper" + helper + "Bath");
+        session.Do("drag helper" + helper + "Bath helper" + helper + "child");
+        session.Do("wait 9.5");
+        Assert.Equal("pugs/Pug_Expression/bathing/dirt_5", Play.Sprite("pugbathHelper" + helper + "color"));
+        Assert.Equal("pugs/Pug_Expression/normal", Play.Sprite("helper" + helper + "PugOutline"));
+        session.Do("wait 2.5");
 
-        Assert.Equal(0, Play.Saved("pugBathhelper1"));
-        Assert.Equal(0, Play.Saved("helper1bathCount"));
-        Assert.False(Play.Shown("pugbathHelper1color"));
-        Assert.False(Play.Shown("helper1Bath"));
-        Assert.Equal("0 %", Play.Text("helper1Bath.percent1"));
+        Assert.Equal(0, Play.Saved("pugBathhelper" + helper));
+        Assert.Equal(0, Play.Saved("helper" + helper + "bathCount"));
+        Assert.False(Play.Shown("pugbathHelper" + helper + "color"));
+        Assert.False(Play.Shown("helper" + helper + "Bath"));
+        Assert.Equal("0 %", Play.Text("helper" + helper + "Bath.percent1"));
     }
 
     [Fact]
