@@ -60,8 +60,8 @@ public class DragObjectBath : MonoBehaviour
     {
        
         timer++;
-        // Adds 10 per tick, so ten ticks reach 100. The label stops updating above 100 when two
-        // repeating invokes push the value past it.
+        // Adds 10 per tick, so ten ticks reach 100. The label stops updating above 100 when a tick
+        // comes during the closing wait.
         CountPercent1 =CountPercent1 + 10;
         if(CountPercent1 <= 100)
         {            
@@ -80,13 +80,13 @@ public class DragObjectBath : MonoBehaviour
         // timer is incremented first, so it is never 0 here. Every second tick counts as a scrub.
         if (timer %2==0 && timer !=0)
 		{
-            // The check happens before the random gain, so a stored 98 can become 102 to 105.
-            // Values over 100 are saved and shown as they are.
+            // The check happens before the random gain, and the sum is capped, so a stored 98
+            // becomes 100.
             if (PlayerPrefs.GetInt("heartpercent") < 100)
             {
                 // Random.Range(4, 8) adds 4 to 7 points. For example, a stored 50 becomes 54 to
                 // 57.
-                CountPercent =PlayerPrefs.GetInt("heartpercent")+ Random.Range(4, 8);
+                CountPercent =Mathf.Min(PlayerPrefs.GetInt("heartpercent")+ Random.Range(4, 8), 100);
                 percent.text = CountPercent.ToString() + " %";
                 PlayerPrefs.SetInt("heartpercent", CountPercent);
             }
@@ -387,8 +387,10 @@ public class DragObjectBath : MonoBehaviour
     IEnumerator WaitAndPrint(float waitTime)
     {
         yield return new WaitForSeconds(waitTime);
-        // timer is cleared again because handtimer may have fired during the wait.
+        // Both counters are cleared again: either may have ticked during the wait, and the one
+        // that did not close the bath stopped short of 10.
         timer = 0;
+        commontimer = 0;
         transform.gameObject.transform.localPosition = new Vector3(0, 25, 0);
         gm.Bath.SetActive(false);
         bathingSprite.spriteName = "sponge_1";
@@ -424,8 +426,6 @@ public class DragObjectBath : MonoBehaviour
             {
                 if (!invokeonce)
                 {
-                    // A click while touching can add a second handtimer schedule alongside the one
-                    // below, which makes timer rise by two per second.
                     InvokeRepeating("handtimer", 1.0f, 1.0f);
                     invokeonce = true;
                 }
@@ -443,7 +443,11 @@ public class DragObjectBath : MonoBehaviour
             if (!invokeonceAgain)
             {
                 InvokeRepeating("Commontimer", 1.0f, 1.0f);
-                InvokeRepeating("handtimer", 1.0f, 1.0f);
+                // Skipped when a click in this same step has already started the tick.
+                if (!invokeonce)
+                {
+                    InvokeRepeating("handtimer", 1.0f, 1.0f);
+                }
                 invokeonceAgain = true;
                 audio.PlayOneShot(gameAudios[0]);
                 if (gm.room1.activeSelf)

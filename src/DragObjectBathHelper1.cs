@@ -50,8 +50,8 @@ public class DragObjectBathHelper1 : MonoBehaviour
         // plays it again on even ticks.
         timer++;
         CountPercent1 = CountPercent1 + 10;
-        // Two concurrent handtimer schedules can push the value past 100. The label then stays at
-        // its last value up to 100.
+        // A tick during the closing wait can push the value past 100. The label then stays at its
+        // last value up to 100.
         if (CountPercent1 <= 100)
         {
             percent1.text = CountPercent1.ToString() + " %";
@@ -61,9 +61,9 @@ public class DragObjectBathHelper1 : MonoBehaviour
         {
             if (PlayerPrefs.GetInt("heartpercent") < 100)
             {
-                // Adds 4 to 7 points to the happiness value shared with the pug bath. The gain can
-                // overshoot 100 by up to 6.
-                CountPercent = PlayerPrefs.GetInt("heartpercent") + Random.Range(4, 8);
+                // Adds 4 to 7 points to the happiness value shared with the pug bath, capped at
+                // 100.
+                CountPercent = Mathf.Min(PlayerPrefs.GetInt("heartpercent") + Random.Range(4, 8), 100);
                 percent.text = CountPercent.ToString() + " %";
                 PlayerPrefs.SetInt("heartpercent", CountPercent);
             }
@@ -237,6 +237,7 @@ public class DragObjectBathHelper1 : MonoBehaviour
     {
         yield return new WaitForSeconds(waitTime);
         timer = 0;
+        commontimer = 0;
         // The sponge's rest height differs from the pug bath's.
         transform.gameObject.transform.localPosition = new Vector3(0, 30, 0);
         gm.helper1Bath.SetActive(false);
@@ -267,12 +268,16 @@ public class DragObjectBathHelper1 : MonoBehaviour
                 }
                 gm.helper1child.transform.GetComponent<BoxCollider>().enabled = false;
             }
-            // The first overlap starts Commontimer and handtimer together. Both count up once per
-            // second, so the first to reach 10 closes the bath.
+            // The first overlap starts Commontimer and handtimer together, unless a click in this
+            // same step started handtimer. Both count up once per second, so the first to reach 10
+            // closes the bath.
             if (!invokeonceAgain)
             {
                 InvokeRepeating("Commontimer", 1.0f, 1.0f);
-                InvokeRepeating("handtimer", 1.0f, 1.0f);
+                if (!invokeonce)
+                {
+                    InvokeRepeating("handtimer", 1.0f, 1.0f);
+                }
                 invokeonceAgain = true;
                 audio.PlayOneShot(gameAudios[0]);               
                 gm.helper1child.transform.GetComponent<BoxCollider>().enabled = false;

@@ -70,13 +70,13 @@ public class DragObjectBathHelper2 : MonoBehaviour
         }
         audio.PlayOneShot(gameAudios[0]);
         // Affection rises only on even ticks, by 4 to 7 (the int Range excludes 8). The cap check
-        // runs before adding, so a stored 98 can become 105; the saved value can pass 100.
+        // runs before adding and the sum is capped, so a stored 98 becomes 100.
         if (timer % 2 == 0 && timer != 0)
         {
             if (PlayerPrefs.GetInt("heartpercent") < 100)
             {
                 CountPercent = PlayerPrefs.GetInt("heartpercent");
-                CountPercent = CountPercent + UnityEngine.Random.Range(4, 8);
+                CountPercent = Mathf.Min(CountPercent + UnityEngine.Random.Range(4, 8), 100);
                 percent.text = CountPercent.ToString()+" %";
                 PlayerPrefs.SetInt("heartpercent", CountPercent);
             }
@@ -230,6 +230,7 @@ public class DragObjectBathHelper2 : MonoBehaviour
     {
         yield return new WaitForSeconds(waitTime);
         timer = 0;
+        commontimer = 0;
         gameObject.transform.localPosition = new Vector3(0, 30, 0);
         gm.helper2Bath.SetActive(false);
         bathingSprite.spriteName= "sponge_1";
@@ -264,12 +265,15 @@ public class DragObjectBathHelper2 : MonoBehaviour
                 gm.helper2child.transform.GetComponent<BoxCollider>().enabled = false;
 
             }
-            // The first contact starts both repeating calls. If the click branch above already
-            // started handtimer, it now runs twice a second until cancelled.
+            // The first contact starts both repeating calls, or only Commontimer if the click
+            // branch above already started handtimer.
             if (!invokeonceAgain)
             {
                 InvokeRepeating("Commontimer", 1, 1);
-                InvokeRepeating("handtimer", 1, 1);
+                if (!invokeonce)
+                {
+                    InvokeRepeating("handtimer", 1, 1);
+                }
                 invokeonceAgain = true;
                 audio.PlayOneShot(gameAudios[0]);
                 gm.helper2child.transform.GetComponent<BoxCollider>().enabled = false;

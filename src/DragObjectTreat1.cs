@@ -47,11 +47,11 @@ public class DragObjectTreat1 : MonoBehaviour
         timer += 1;
         // Advances the treat frame that commonTriggervalues shows as "treat_1_" + j.
         j++;
-        // The limit is checked before adding, so the saved value can pass 100: integer
-        // Random.Range(0, 20) gives 0 to 19, and 95 + 19 stores 114.
+        // The limit is checked before adding and the sum is capped: integer Random.Range(0, 20)
+        // gives 0 to 19, and 95 + 19 stores 100.
         if (PlayerPrefs.GetInt("heartpercent") < 100)
         {
-            CountPercent = PlayerPrefs.GetInt("heartpercent") + Random.Range(0, 20);
+            CountPercent = Mathf.Min(PlayerPrefs.GetInt("heartpercent") + Random.Range(0, 20), 100);
             percent.text = CountPercent.ToString() + " %";
             PlayerPrefs.SetInt("heartpercent", CountPercent);
         }
@@ -207,7 +207,7 @@ public class DragObjectTreat1 : MonoBehaviour
     }
     /// <summary>
     /// Shows happy for waitTime seconds, then resets the treat to frame 1 at its local origin,
-    /// hides it, restores fed pets' faces and stops the tick.
+    /// hides it, restores the pug's faces and any fed helper's face and stops the tick.
     /// </summary>
     IEnumerator WaitAndPrint(float waitTime)
     {
@@ -220,10 +220,10 @@ public class DragObjectTreat1 : MonoBehaviour
         this.gameObject.transform.localPosition = new Vector3(0.0f,0.0f ,0.0f);
         // No yield follows, so the remaining resets still run in this frame.
         this.gameObject.SetActive(false);
+        pugoutline.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
+        pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
         if (pugbool == true)
         {
-            pugoutline.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
-            pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
             pugbool = false;
         }
         if (helper1bool == true)

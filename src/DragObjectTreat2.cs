@@ -39,11 +39,11 @@ public class DragObjectTreat2 : MonoBehaviour
         timer += 1;
         // Advances the treat frame that commonTriggervalues shows as "treat_2_" + j.
         j++;
-        // The limit is checked before adding, so the saved value can pass 100: integer
-        // Random.Range(10, 25) gives 10 to 24, and 99 + 24 stores 123.
+        // The limit is checked before adding and the sum is capped: integer Random.Range(10, 25)
+        // gives 10 to 24, and 99 + 24 stores 100.
         if (PlayerPrefs.GetInt("heartpercent") < 100)
         {
-            CountPercent = PlayerPrefs.GetInt("heartpercent") + Random.Range(10, 25);
+            CountPercent = Mathf.Min(PlayerPrefs.GetInt("heartpercent") + Random.Range(10, 25), 100);
             percent.text = CountPercent.ToString() + " %";
             PlayerPrefs.SetInt("heartpercent", CountPercent);
         }
@@ -199,7 +199,7 @@ public class DragObjectTreat2 : MonoBehaviour
     }
     /// <summary>
     /// Shows happy for waitTime seconds, then resets the treat to frame 1 at its local origin,
-    /// hides it, restores fed pets' faces and stops the tick.
+    /// hides it, restores the pug's faces and any fed helper's face and stops the tick.
     /// </summary>
     IEnumerator WaitAndPrint(float waitTime)
     {
@@ -213,10 +213,10 @@ public class DragObjectTreat2 : MonoBehaviour
         // No yield follows, so the remaining resets still run in this frame.
         this.gameObject.SetActive(false);
 
+        pugoutline.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
+        pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
         if (pugbool == true)
         {
-            pugoutline.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
-            pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
             pugbool = false;
         }
         if (helper1bool == true)

@@ -48,8 +48,8 @@ public class DragObjectTreat4: MonoBehaviour {
 		if(PlayerPrefs.GetInt("heartpercent")<100)
 		{
 			// A missing key reads as 0. The int Random.Range excludes 20, so each tick adds 0 to
-			// 19, and the under-100 test reads the value before the gain.
-			CountPercent = PlayerPrefs.GetInt("heartpercent") + UnityEngine.Random.Range(0,20);
+			// 19, and the under-100 test reads the value before the gain, which is capped at 100.
+			CountPercent = Mathf.Min(PlayerPrefs.GetInt("heartpercent") + UnityEngine.Random.Range(0,20), 100);
 			
 			percent.text = CountPercent.ToString()+" %";
 			PlayerPrefs.SetInt("heartpercent",CountPercent);
@@ -206,10 +206,10 @@ public class DragObjectTreat4: MonoBehaviour {
 		// Deactivating stops this coroutine only at its next yield, so the resets below still run.
 		gameObject.SetActive(false);
 		
+		pugoutline.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
+		pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
 		if(pugbool ==true)
 		{
-			pugoutline.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
-			pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/normal");
 			pugbool = false;
 		}
 		if(helper1bool==true)

@@ -592,7 +592,7 @@ public partial class GameManager : MonoBehaviour
 
 				dailyreward115.SetActive(true);
 
-                giveGift();
+                giveGiftwithCoinandPaw();
                
 
                 for (int i = 0; i < 13; i++)

@@ -56,12 +56,12 @@ public class DragObject : MonoBehaviour
         Instantiate(hearts, new Vector3(UnityEngine.Random.Range(-0.23f,0.23f), UnityEngine.Random.Range(-0.65f, -0.47f), 0),Quaternion.identity);
         if (timer % 2 == 0 && timer != 0)
         {
-            // The same capped increment as the bath: 4 to 7 per even tick, checked before adding,
-            // so the stored value can end a little above 100.
+            // The same capped increment as the bath: 4 to 7 per even tick, checked before adding
+            // and capped at 100.
             if (PlayerPrefs.GetInt("heartpercent") < 100)
             {
                  CountPercent = PlayerPrefs.GetInt("heartpercent");
-                 CountPercent = CountPercent + UnityEngine.Random.Range(4,8);
+                 CountPercent = Mathf.Min(CountPercent + UnityEngine.Random.Range(4,8), 100);
                  percent.text = CountPercent.ToString()+" %";
                 PlayerPrefs.SetInt("heartpercent", CountPercent);
                 // The animator stays on only for even ticks under the cap; odd ticks always switch
@@ -313,9 +313,6 @@ public class DragObject : MonoBehaviour
                 if (invokeonceAgain == false)
                 {                 
                     InvokeRepeating("Commontimer", 1, 1);
-                    // For the helpers a second handtimer is added on first contact, so two ticks
-                    // run at once and the counter rises about twice as fast.
-                    InvokeRepeating("handtimer", 1, 1);
                 commonTriggervalues();
                 helper1bool = true;
                 gm.helper1child.transform.GetComponent<BoxCollider>().enabled = false;
@@ -336,7 +333,6 @@ public class DragObject : MonoBehaviour
             if (invokeonceAgain == false)
             {
                 InvokeRepeating("Commontimer", 1, 1);
-                InvokeRepeating("handtimer", 1, 1);
                 commonTriggervalues();
                 helper2bool = true;
                 gm.helper2child.transform.GetComponent<BoxCollider>().enabled = false;

@@ -1,5 +1,5 @@
 // Stand-in for Unity's services and assets (PlayerPrefs, Debug, Application, SystemInfo,
-// QualitySettings, Random, Resources, Sprite, AudioClip, AudioSource, Animator). There is no device:
+// QualitySettings, Mathf, Random, Resources, Sprite, AudioClip, AudioSource, Animator). There is no device:
 // the art is missing, so sprites are blank placeholders named by their path, and no sound plays.
 using System;
 using System.Collections.Generic;
@@ -92,6 +92,14 @@ namespace UnityEngine
         public static void SetQualityLevel(int index)
         {
             level = index;
+        }
+    }
+
+    public static class Mathf
+    {
+        public static int Min(int a, int b)
+        {
+            return a < b ? a : b;
         }
     }
 

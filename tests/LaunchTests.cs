@@ -50,7 +50,7 @@ public class LaunchTests
     [Theory]
     [InlineData(1, 3, 4, 36, 0)] // a coin day
     [InlineData(1, 2, 3, 0, 1)] // a paw day
-    [InlineData(2, 7, 1, 0, 0)] // two days or more: the streak starts again
+    [InlineData(2, 7, 1, 12, 0)] // two days or more: the streak starts again, with day one's coins
     [InlineData(0, 3, 3, 0, 0)] // less than a day: nothing
     public void DailyRewardFollowsTheDaysSinceTheLastPlay(int daysAgo, int mucount, int nextMucount, int coins, int paws)
     {

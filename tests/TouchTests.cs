@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -38,21 +39,26 @@ public class TouchTests
         Assert.False(Play.Shown("pugbathcolorRoom2[4]"));
     }
 
-    [Fact]
-    public void PettingRaisesTheHeartOnEvenTicksThenTheHandHides()
+    [Theory]
+    [InlineData("player", "pugOutline", 40)]
+    [InlineData("helper1child", "helper1PugOutline", 40)]
+    [InlineData("helper2child", "helper2PugOutline", 95)]
+    public void PettingRaisesTheHeartOnEvenTicksThenTheHandHides(string pet, string outline, int start)
     {
-        Session session = Play.Start(Play.Returning + " heartpercent=40");
+        Session session = Play.Start(Play.Returning + " heartpercent=" + start);
         session.Do("show petHand");
-        session.Do("drag petHand player");
+        session.Do("drag petHand " + pet);
         Assert.True(Play.Shown("petHand.firstTime"));
-        session.Do("wait 10");
+        session.Do("wait 4.5");
+        Assert.True(Play.Get<UISprite>("petHand").enabled);
+        session.Do("wait 5.5");
 
         int heart = Play.Saved("heartpercent");
-        Assert.InRange(heart, 40 + 4 * 4, 40 + 4 * 7);
+        Assert.InRange(heart, Math.Min(start + 4 * 4, 100), Math.Min(start + 4 * 7, 100));
         Assert.Equal(heart + " %", Play.Text("heartPercent"));
         Assert.True(Frame.Objects.Count(o => o.name == "petHand.hearts(Clone)") >= 4);
         Assert.False(Play.Shown("petHand"));
-        Assert.Equal("pugs/Pug_Expression/normal", Play.Sprite("pugOutline"));
+        Assert.Equal("pugs/Pug_Expression/normal", Play.Sprite(outline));
         Assert.Equal(1, Play.Saved("firstpet"));
     }
 
@@ -72,12 +78,18 @@ public class TouchTests
         Assert.False(Play.Shown("petHand.firstTime"));
     }
 
-    [Fact]
-    public void BathCleansADirtyOwnedPet()
+    [Theory]
+    [InlineData(40, false)]
+    [InlineData(97, true)] // pressed while the sponge already lies on the pet
+    public void BathCleansADirtyOwnedPet(int start, bool spongeOnThePet)
     {
-        Session session = Play.Start(Play.Returning + " heartpercent=40 pugClicked4=1 pugBath4=1");
+        Session session = Play.Start(Play.Returning + " heartpercent=" + start + " pugClicked4=1 pugBath4=1");
         Scene.Named["pugbathcolor[4]"].SetActive(true);
         session.Do("show Bath");
+        if (spongeOnThePet)
+        {
+            Scene.Named["Bath"].transform.position = Scene.Named["player"].transform.position;
+        }
         session.Do("drag Bath player");
         Assert.True(Play.Shown("Bath.firstTime"));
         session.Do("wait 5");
@@ -90,20 +102,25 @@ public class TouchTests
         Assert.False(Play.Shown("Bath"));
         Assert.Equal("sponge_1", Play.Get<UISprite>("Bath.bathingSprite").spriteName);
         Assert.Equal("0 %", Play.Text("Bath.percent1"));
-        Assert.InRange(Play.Saved("heartpercent"), 40 + 5 * 4, 40 + 5 * 7);
+        Assert.InRange(Play.Saved("heartpercent"), Math.Min(start + 5 * 4, 100), Math.Min(start + 5 * 7, 100));
         session.Do("click Bath BathpopUpClose");
         Assert.False(Play.Shown("Bath.firstTime"));
     }
 
     [Theory]
-    [InlineData(1)]
-    [InlineData(2)]
-    public void HelperBathCleansTheHelper(int helper)
+    [InlineData(1, false)]
+    [InlineData(2, true)]
+    public void HelperBathCleansTheHelper(int helper, bool spongeOnTheHelper)
     {
-        Session session = Play.Start(Play.Returning + " pugBathhelper" + helper + "=1 helper" + helper + "bathCount=3");
+        Session session = Play.Start(Play.Returning + " heartpercent=97 pugBathhelper" + helper + "=1 helper" + helper + "bathCount=3");
         session.Do("show helper" + helper + "Bath");
+        if (spongeOnTheHelper)
+        {
+            Scene.Named["helper" + helper + "Bath"].transform.position = Scene.Named["helper" + helper + "child"].transform.position;
+        }
         session.Do("drag helper" + helper + "Bath helper" + helper + "child");
         session.Do("wait 9.5");
+        Assert.True(Play.Shown("helper" + helper + "Bath"));
         Assert.Equal("pugs/Pug_Expression/bathing/dirt_5", Play.Sprite("pugbathHelper" + helper + "color"));
         Assert.Equal("pugs/Pug_Expression/normal", Play.Sprite("helper" + helper + "PugOutline"));
         session.Do("wait 2.5");
@@ -113,6 +130,7 @@ public class TouchTests
         Assert.False(Play.Shown("pugbathHelper" + helper + "color"));
         Assert.False(Play.Shown("helper" + helper + "Bath"));
         Assert.Equal("0 %", Play.Text("helper" + helper + "Bath.percent1"));
+        Assert.Equal(100, Play.Saved("heartpercent"));
     }
 
     [Fact]
@@ -132,19 +150,22 @@ public class TouchTests
         Assert.Equal("pugs/Pug_Expression/normal", Play.Sprite("pugOutline"));
     }
 
-    [Fact]
-    public void TreatFeedsAHelper()
+    [Theory]
+    [InlineData(20)]
+    [InlineData(95)]
+    public void TreatFeedsAHelper(int start)
     {
-        Session session = Play.Start(Play.Returning + " heartpercent=20");
+        Session session = Play.Start(Play.Returning + " heartpercent=" + start);
         session.Do("show treats[1]");
         session.Do("drag treats[1] helper1child");
         session.Do("wait 1.5");
 
-        Assert.InRange(Play.Saved("heartpercent"), 30, 44);
+        Assert.InRange(Play.Saved("heartpercent"), Math.Min(start + 10, 100), Math.Min(start + 24, 100));
         Assert.Equal("pugs/Pug_Expression/Eating/eating_1_edited", Play.Sprite("helper1PugOutline"));
         Assert.Null(Play.Sprite("pugOutline"));
         session.Do("wait 4");
         Assert.Equal("pugs/Pug_Expression/normal", Play.Sprite("helper1PugOutline"));
+        Assert.Equal("pugs/Pug_Expression/normal", Play.Sprite("pugOutline"));
         Assert.False(Play.Shown("treats[1]"));
     }
 
