@@ -1,6 +1,7 @@
 // Stand-in for Unity's services and assets (PlayerPrefs, Debug, Application, SystemInfo,
-// QualitySettings, Mathf, Random, Resources, Sprite, AudioClip, AudioSource, Animator). There is no device:
-// the art is missing, so sprites are blank placeholders named by their path, and no sound plays.
+// QualitySettings, Mathf, Random, Resources, Sprite, AudioClip, AudioSource, Animator). There is no
+// device: the art is missing, so sprites are blank placeholders named by their path, and no sound
+// plays.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
