@@ -60,8 +60,7 @@ public class CountDownTimerRoom2 : MonoBehaviour
                     gm.pugBringCoinRoom2.gameObject.SetActive(true);
                     // The integer Random.Range excludes its upper bound, so this picks face_1
                     // through face_4.
-                    int counter = Random.Range(1, 5);
-                    gm.pugOutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/Stolen_item_Exp/face_" + counter);
+                    gm.pugOutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/Stolen_item_Exp/face_" + Random.Range(1, 5));
 
                     PlayerPrefs.SetInt("sendmainpugoutroom2", PlayerPrefs.GetInt("sendmainpugoutroom2") + 1);
                     PlayerPrefs.SetInt("bathCount2ndRoom", PlayerPrefs.GetInt("bathCount2ndRoom") + 1);
@@ -158,8 +157,7 @@ public class CountDownTimerRoom2 : MonoBehaviour
         {
             return;
         }
-        long temp = System.Convert.ToInt64(savedDate);
-        oldDate = System.DateTime.FromBinary(temp);
+        oldDate = System.DateTime.FromBinary(System.Convert.ToInt64(savedDate));
 
         // Time spent minimised is subtracted from the saved count. With 20 saved and 25 seconds
         // away, this gives -5, and the next Update treats the trip as finished.

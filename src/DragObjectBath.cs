@@ -69,14 +69,10 @@ public class DragObjectBath : MonoBehaviour
         }
         // Random.Range with int arguments excludes the upper bound, so indices 0 to 7 are drawn
         // and bubbles needs at least eight entries.
-        int value = Random.Range(0, 8);
-        Instantiate(bubbles[value], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
-        int value2 = Random.Range(0, 8);
-        Instantiate(bubbles[value2], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
-        int value3 = Random.Range(0, 8);
-        Instantiate(bubbles[value3], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
-        int value4 = Random.Range(0, 8);
-        Instantiate(bubbles[value4], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
+        Instantiate(bubbles[Random.Range(0, 8)], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
+        Instantiate(bubbles[Random.Range(0, 8)], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
+        Instantiate(bubbles[Random.Range(0, 8)], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
+        Instantiate(bubbles[Random.Range(0, 8)], new Vector3(Random.Range(-0.23f, 0.23f), Random.Range(-0.65f, -0.47f), 0), Quaternion.identity);
         // timer is incremented first, so it is never 0 here. Every second tick counts as a scrub.
         if (timer %2==0 && timer !=0)
 		{

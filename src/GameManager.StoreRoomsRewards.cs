@@ -850,7 +850,6 @@ public partial class GameManager : MonoBehaviour
         int totalscore = PlayerPrefs.GetInt("minigameone") + PlayerPrefs.GetInt("totalminigamescore");
         PlayerPrefs.SetInt("totalminigamescore", totalscore);
         PlayerPrefs.SetInt("minigameone", 0);
-        long lol = PlayerPrefs.GetInt("totalminigamescore");
 
     }
 
