@@ -15,7 +15,7 @@ public class CountDownTimerRoom2 : MonoBehaviour
 
     //for Pug
     public GameObject activateObject; 
-    int value;
+    int mouthItem;
 
     string[] pugnotification = { "Hey! Your Hamster brought you something interesting!"
             ,"Hey! Your Hamster brought a mysterious item! Would you like to check it out?"
@@ -53,10 +53,10 @@ public class CountDownTimerRoom2 : MonoBehaviour
                     gm.pugOrgPosotherRoom2 = true;
                     gm.PugCoins = true;
        
-                    value = UniqueRandomInt(0, gm.inGameMouthItemsRoom2.Length);
-                    PlayerPrefs.SetInt("pugmouthitemvalueroom2", value);
+                    mouthItem = UniqueRandomInt(0, gm.inGameMouthItemsRoom2.Length);
+                    PlayerPrefs.SetInt("pugmouthitemvalueroom2", mouthItem);
                     PlayerPrefs.SetInt("pugmouthitemroom2", 1);
-                    gm.inGameMouthItemsRoom2[value].SetActive(true);
+                    gm.inGameMouthItemsRoom2[mouthItem].SetActive(true);
                     gm.pugBringCoinRoom2.gameObject.SetActive(true);
                     // The integer Random.Range excludes its upper bound, so this picks face_1
                     // through face_4.

@@ -25,7 +25,7 @@ public class DragObjectTreat1 : MonoBehaviour
     public AudioSource audio;
     public Animator myani;
     GameManager gm;
-    int j = 1;
+    int treatFrame = 1;
     void Start()
     {
         timer = 0;
@@ -45,8 +45,8 @@ public class DragObjectTreat1 : MonoBehaviour
     void handtimer()
     {
         timer += 1;
-        // Advances the treat frame that commonTriggervalues shows as "treat_1_" + j.
-        j++;
+        // Advances the treat frame that commonTriggervalues shows as "treat_1_" + treatFrame.
+        treatFrame++;
         // The limit is checked before adding and the sum is capped: integer Random.Range(0, 20)
         // gives 0 to 19, and 95 + 19 stores 100.
         if (PlayerPrefs.GetInt("heartpercent") < 100)
@@ -215,7 +215,7 @@ public class DragObjectTreat1 : MonoBehaviour
         pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/happy");
         yield return new WaitForSeconds(waitTime);
         timer = 0;
-        j = 1;
+        treatFrame = 1;
         gameObject.transform.GetComponent<UISprite>().spriteName = "treat_1_1";
         this.gameObject.transform.localPosition = new Vector3(0.0f,0.0f ,0.0f);
         // No yield follows, so the remaining resets still run in this frame.
@@ -272,6 +272,6 @@ public class DragObjectTreat1 : MonoBehaviour
             InvokeRepeating("handtimer", 1, 1f);
             invokeonce = true;
         }
-        gameObject.transform.GetComponent<UISprite>().spriteName = "treat_1_" + j;
+        gameObject.transform.GetComponent<UISprite>().spriteName = "treat_1_" + treatFrame;
     }
 }

@@ -23,7 +23,7 @@ public class DragObjectTreat2 : MonoBehaviour
     public AudioSource audio;
     public Animator myani;
     GameManager gm;
-    int j = 1;
+    int treatFrame = 1;
     void Start()
     {
         timer = 0;        
@@ -37,8 +37,8 @@ public class DragObjectTreat2 : MonoBehaviour
     void handtimer()
     {
         timer += 1;
-        // Advances the treat frame that commonTriggervalues shows as "treat_2_" + j.
-        j++;
+        // Advances the treat frame that commonTriggervalues shows as "treat_2_" + treatFrame.
+        treatFrame++;
         // The limit is checked before adding and the sum is capped: integer Random.Range(10, 25)
         // gives 10 to 24, and 99 + 24 stores 100.
         if (PlayerPrefs.GetInt("heartpercent") < 100)
@@ -207,7 +207,7 @@ public class DragObjectTreat2 : MonoBehaviour
         pugoutlineRoom2.sprite2D = Resources.Load<Sprite>("pugs/Pug_Expression/happy");
         yield return new WaitForSeconds(waitTime);
         timer = 0;
-        j = 1;
+        treatFrame = 1;
         gameObject.transform.GetComponent<UISprite>().spriteName = "treat_2_1";
         this.gameObject.transform.localPosition = new Vector3(0.0f, 0.0f, 0.0f);
         // No yield follows, so the remaining resets still run in this frame.
@@ -265,6 +265,6 @@ public class DragObjectTreat2 : MonoBehaviour
             InvokeRepeating("handtimer", 1, 1f);
             invokeonce = true;
         }
-        gameObject.transform.GetComponent<UISprite>().spriteName = "treat_2_" + j;
+        gameObject.transform.GetComponent<UISprite>().spriteName = "treat_2_" + treatFrame;
     }
 }

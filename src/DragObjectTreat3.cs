@@ -30,7 +30,7 @@ public class DragObjectTreat3: MonoBehaviour {
 	public AudioSource audio;
 	public Animator myani;
 	private GameManager gm;
-	int j=1;
+	int treatFrame=1;
 	
 	void Start () 
 	{
@@ -43,7 +43,7 @@ public class DragObjectTreat3: MonoBehaviour {
 	void handtimer() 
 	{
 		timer++;
-		j++;
+		treatFrame++;
 
 		if(PlayerPrefs.GetInt("heartpercent")<100)
 		{
@@ -198,7 +198,7 @@ public class DragObjectTreat3: MonoBehaviour {
 		yield return new WaitForSeconds(waitTime);
 		
 		timer =0;
-		j=1;
+		treatFrame=1;
 
 		transform.gameObject.transform.GetComponent<UISprite>().spriteName = "treat_3_1";
 		transform.localPosition =new Vector3(0,0,0);
@@ -255,9 +255,9 @@ public class DragObjectTreat3: MonoBehaviour {
 			InvokeRepeating("handtimer",1, 1);
 			invokeonce = true;
 		}
-		// j counts ticks from 1, so the sprite steps through treat_3_1, treat_3_2 and onward while
-		// contact lasts. It returns to 1 when the treat is hidden.
-		transform.gameObject.transform.GetComponent<UISprite>().spriteName = "treat_3_"+j;	
+		// treatFrame counts ticks from 1, so the sprite steps through treat_3_1, treat_3_2 and
+		// onward while contact lasts. It returns to 1 when the treat is hidden.
+		transform.gameObject.transform.GetComponent<UISprite>().spriteName = "treat_3_"+treatFrame;	
 	}
 
 }
