@@ -277,8 +277,8 @@ public class DragObject : MonoBehaviour
                 InvokeRepeating("handtimer", 1, 1);
                 invokeonce = true;
             }
-            // This runs every physics step, so on each even tick a heart spawns per step, not one
-            // per tick.
+            // The pet's collider is switched off below, so the trigger stops after this step and
+            // a heart spawns at contact, not on every step.
             commonTriggervalues();
             pugbool = true;
             // The pug's collider is turned off while petting, which stops its raycast hit and its
