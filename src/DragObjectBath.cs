@@ -387,7 +387,7 @@ public class DragObjectBath : MonoBehaviour
         // that did not close the bath stopped short of 10.
         timer = 0;
         commontimer = 0;
-        transform.gameObject.transform.localPosition = new Vector3(0, 25, 0);
+        transform.localPosition = new Vector3(0, 25, 0);
         gm.Bath.SetActive(false);
         bathingSprite.spriteName = "sponge_1";
         scrub.spriteName = "scrub_1";

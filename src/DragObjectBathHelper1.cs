@@ -239,7 +239,7 @@ public class DragObjectBathHelper1 : MonoBehaviour
         timer = 0;
         commontimer = 0;
         // The sponge's rest height differs from the pug bath's.
-        transform.gameObject.transform.localPosition = new Vector3(0, 30, 0);
+        transform.localPosition = new Vector3(0, 30, 0);
         gm.helper1Bath.SetActive(false);
         bathingSprite.spriteName = "sponge_1";
         scrub.spriteName = "scrub_1";

@@ -200,7 +200,7 @@ public class DragObjectTreat3: MonoBehaviour {
 		timer =0;
 		treatFrame=1;
 
-		transform.gameObject.transform.GetComponent<UISprite>().spriteName = "treat_3_1";
+		transform.GetComponent<UISprite>().spriteName = "treat_3_1";
 		transform.localPosition =new Vector3(0,0,0);
 		
 		// Deactivating stops this coroutine only at its next yield, so the resets below still run.
@@ -257,7 +257,7 @@ public class DragObjectTreat3: MonoBehaviour {
 		}
 		// treatFrame counts ticks from 1, so the sprite steps through treat_3_1, treat_3_2 and
 		// onward while contact lasts. It returns to 1 when the treat is hidden.
-		transform.gameObject.transform.GetComponent<UISprite>().spriteName = "treat_3_"+treatFrame;	
+		transform.GetComponent<UISprite>().spriteName = "treat_3_"+treatFrame;	
 	}
 
 }
